@@ -12,6 +12,7 @@ namespace ZensaVia.CalvaLix
         public static void Main()
         {
             var s = ConfigurationManager.AppSettings;
+            MobileServiceV2.SmsGateway = s["SmsGateway"];
             Start(s["Address"] ?? "http://127.0.0.1:8080/MobileServiceV2.svc", s["Database"] ?? "calvalix.db");
             Thread.Sleep(Timeout.Infinite);
         }
