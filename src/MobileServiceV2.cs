@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Configuration;
 using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Configuration;
 using System.Net.Mail;
 using System.Threading.Tasks;
 using System.Web.Script.Serialization;
@@ -161,8 +163,12 @@ namespace ZensaVia.CalvaLix
                 if (sms) using (var w = new WebClient()) w.UploadValues(SmsGateway, new NameValueCollection { { "to", t }, { "message", text } });
                 else using (var smtp = new SmtpClient())
                 {
-                    if (smtp.DeliveryMethod == SmtpDeliveryMethod.SpecifiedPickupDirectory) Directory.CreateDirectory(smtp.PickupDirectoryLocation = Path.GetFullPath(smtp.PickupDirectoryLocation));
-                    smtp.Send(new MailMessage { To = { t }, Subject = subject, Body = text });
+                    // Mono's SmtpClient reads only the network part of mailSettings, so the delivery method, pickup folder and sender are taken here.
+                    var cfg = (SmtpSection)ConfigurationManager.GetSection("system.net/mailSettings/smtp");
+                    if (cfg.DeliveryMethod == SmtpDeliveryMethod.SpecifiedPickupDirectory)
+                        Directory.CreateDirectory(smtp.PickupDirectoryLocation = Path.GetFullPath(cfg.SpecifiedPickupDirectory.PickupDirectoryLocation));
+                    smtp.DeliveryMethod = cfg.DeliveryMethod;
+                    smtp.Send(new MailMessage(cfg.From, t, subject, text));
                 }
             return "Sent to " + to.Length;
         }
