@@ -3,7 +3,7 @@ using Xunit;
 
 namespace ZensaVia.CalvaLix
 {
-    // Jobs 16 to 19: drill-downs by user id, events, their requests and schedules.
+    // Drill-downs by user id, events, their requests and schedules.
     [Collection("host")]
     public class EventTests
     {

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace ZensaVia.CalvaLix
 {
-    // Jobs 7 to 14: the firm's contacts, clients and corporates, lists, revenue, service, no-touch, research and meetings.
+    // The firm's contacts, clients and corporates, lists, revenue, service, no-touch, research and meetings.
     [Collection("host")]
     public class FirmTests
     {

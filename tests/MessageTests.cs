@@ -4,7 +4,7 @@ using Xunit;
 
 namespace ZensaVia.CalvaLix
 {
-    // Job 15: SMS through the gateway, email and research into the mail pickup folder, to recipients or to a list.
+    // SMS through the gateway, email and research into the mail pickup folder, to recipients or to a list.
     [Collection("host")]
     public class MessageTests
     {

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace ZensaVia.CalvaLix
 {
-    // Jobs 2 to 6: sign-in, licence keys, dashboard, calls and activities.
+    // Sign-in, licence keys, dashboard, calls and activities.
     [Collection("host")]
     public class UserTests
     {
